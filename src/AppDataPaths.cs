@@ -21,6 +21,10 @@ public sealed class AppDataPaths
     {
         return Environment.GetFolderPath(Environment.SpecialFolder.Personal);
     }
+    public static string GetAppDataFolder()
+    {
+        return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ResourceStrings.GetString1());
+    }
     public static string CombinePath(string path1, string path2)
     {
         return string.Format("{0}/{1}", path1.Trim('/', '\\'), path2.Trim('/', '\\'));

@@ -91,7 +91,7 @@ public sealed class FeedMetadata
         {
             List<string> authors = new List<string>();
             foreach (string author in this.GetAuthors())
-                authors.Add(AmazonApiClient.UrlEncode(author));
+                authors.Add(AppDataPaths.UrlEncode(author));
             dic.Add(StringDecoder.GetString(-389665371), string.Join(";", authors.ToArray()));
         }
         if (this.GetKeywords() != null)

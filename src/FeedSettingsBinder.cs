@@ -193,7 +193,7 @@ public sealed partial class FeedSettingsBinder {
                 }
                 DateTime dt = new DateTime(timestamp, DateTimeKind.Utc);
                 DateTime dl = dt.ToLocalTime();
-                return dl.ToString("bMhdHms");
+                return dl.ToString("g");
             }
         }
 
@@ -211,7 +211,7 @@ public sealed partial class FeedSettingsBinder {
                 }
                 DateTime dt = new DateTime (timestamp, DateTimeKind.Utc);
                 DateTime dl = dt.ToLocalTime ();
-                return dl.ToString("bMhdHms");
+                return dl.ToString("g");
             }
         }
 

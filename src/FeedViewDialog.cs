@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
+using System.IO;
 using RSSWinApp;
 using ComponentFactory.Krypton.Toolkit;
 using System.Diagnostics.CodeAnalysis;
@@ -52,6 +53,48 @@ public sealed partial class FeedViewDialog : Form
 		}
 		
 		base.Dispose( disposing );
+	}
+
+	private void FeedViewDialog_Load(object sender, EventArgs e)
+	{
+		this.feed = (XmlFeed)this.selectedNode.Tag;
+		this.channel = (XmlChannel)this.selectedNode.Parent.Tag;
+		this.Text = this.feed.Title + " (feed " + this.fileType + ")";
+		this.isWorking = true;
+		this.backgroundWorker1.RunWorkerAsync();
+	}
+
+	private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
+	{
+		this.results = FeedOutput.Write(this.channel, this.feed, this.preferences.Template.Item, this.fileType, false);
+		this.Invoke(new ResultCallback(this.ShowResult), File.ReadAllText(this.results));
+	}
+
+	private void ShowResult(Object state)
+	{
+		this.kryptonRichTextBox1.Text = (string)state;
+	}
+
+	private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+	{
+		if ( e.Error != null )
+		{
+			this.results = null;
+			this.kryptonRichTextBox1.Text = e.Error.Message;
+		}
+		this.isWorking = false;
+	}
+
+	/// <summary>
+	/// Uploads the shown file to the channel's FTP account and tells the server's reply.
+	/// </summary>
+	private void kryptonButton1_Click(object sender, EventArgs e)
+	{
+		if ( this.isWorking || this.results == null )
+		{
+			return;
+		}
+		AppDataPaths.ShowInfoMessage(FeedOutput.Upload(this.channel, this.feed, this.results));
 	}
 	#endregion Methods
 	#region Delegates

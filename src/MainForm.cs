@@ -1,4 +1,7 @@
+using System;
 using System.ComponentModel;
+using System.IO;
+using System.Text;
 using System.Windows.Forms;
 using System.Diagnostics.CodeAnalysis;
 using RSSWinApp;
@@ -113,5 +116,243 @@ public sealed partial class MainForm : Form
 		// finalizer.
 		base.Dispose( disposing );
 	}
+	/// <summary>
+	/// Fills the tree from the loaded cache: each channel, with its feeds under it.
+	/// </summary>
+	private void ConfigureControls()
+	{
+		foreach ( XmlChannel item in appCache.GetChannels().Items )
+		{
+			TreeNode node = AddChannelNode(item);
+			foreach ( XmlFeed child in item.Feeds.Items )
+			{
+				AddFeedNode(node, child);
+			}
+		}
+		treeViewChannels.ExpandAll();
+	}
+
+	private TreeNode AddChannelNode(XmlChannel value)
+	{
+		TreeNode node = treeViewChannels.Nodes.Add(value.Name);
+		node.Tag = value;
+		return node;
+	}
+
+	private TreeNode AddFeedNode(TreeNode parent, XmlFeed value)
+	{
+		TreeNode node = parent.Nodes.Add(value.Title);
+		node.Tag = value;
+		return node;
+	}
+
+	/// <summary>
+	/// The channel's node of the selected node, which is either that node or its parent.
+	/// </summary>
+	private TreeNode GetChannelNode()
+	{
+		if ( selectedNode == null || selectedNode.Parent == null )
+		{
+			return selectedNode;
+		}
+		return selectedNode.Parent;
+	}
+
+	/// <summary>
+	/// Shows the selected channel or feed in the grid and the feed's HTML output in the browser.
+	/// </summary>
+	private void ShowSelection()
+	{
+		channel = null;
+		feed = null;
+		channelSelector1.SelectedObject = null;
+		if ( selectedNode == null )
+		{
+			return;
+		}
+		channel = (XmlChannel)GetChannelNode().Tag;
+		if ( selectedNode.Parent == null )
+		{
+			new ChannelEditor(channel).BindToGrid(channelSelector1);
+			return;
+		}
+		feed = (XmlFeed)selectedNode.Tag;
+		new FeedSettingsBinder(channel, feed).ShowIn(channelSelector1);
+		kryptonHeaderGroup1.ValuesPrimary.Heading = feed.Title;
+		string path = FeedOutput.GetOutputPath(feed, FileType.HTM, false);
+		if ( File.Exists(path) )
+		{
+			webBrowser1.Navigate(new Uri(path));
+		}
+	}
+
+	private void treeViewChannels_AfterSelect(object sender, TreeViewEventArgs e)
+	{
+		selectedNode = e.Node;
+		ShowSelection();
+	}
+
+	private void treeViewChannels_MouseUp(object sender, MouseEventArgs e)
+	{
+		if ( e.Button != MouseButtons.Right )
+		{
+			return;
+		}
+		TreeNode node = treeViewChannels.GetNodeAt(e.Location);
+		KryptonContextMenu menu = kryptonContextMenu1;
+		if ( node != null )
+		{
+			treeViewChannels.SelectedNode = node;
+			menu = node.Parent == null ? kryptonContextMenu3 : kryptonContextMenu4;
+		}
+		menu.Show(treeViewChannels, treeViewChannels.PointToScreen(e.Location));
+	}
+
+	private void channelSelector1_PropertyValueChanged(object s, PropertyValueChangedEventArgs e)
+	{
+		selectedNode.Text = feed != null ? feed.Title : channel.Name;
+		appCache.SaveCache();
+	}
+
+	private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
+	{
+		appCache.SaveCache();
+	}
+
+	private void Save_Click(object sender, EventArgs e)
+	{
+		appCache.SaveCache();
+	}
+
+	private void NewChannel_Click(object sender, EventArgs e)
+	{
+		treeViewChannels.SelectedNode = AddChannelNode(appCache.GetChannels().Add());
+		appCache.SaveCache();
+	}
+
+	private void DeleteChannel_Click(object sender, EventArgs e)
+	{
+		TreeNode node = GetChannelNode();
+		if ( node == null || !AppDataPaths.ConfirmYesNo(string.Format("Delete the channel \"{0}\" and its feeds?", node.Text)) )
+		{
+			return;
+		}
+		// The feeds' cached files sit in the data folder, which RemoveAll clears.
+		((XmlChannel)node.Tag).Feeds.RemoveAll();
+		appCache.GetChannels().RemoveAt(node.Index);
+		node.Remove();
+		appCache.SaveCache();
+	}
+
+	private void NewFeed_Click(object sender, EventArgs e)
+	{
+		TreeNode node = GetChannelNode();
+		if ( node == null )
+		{
+			return;
+		}
+		treeViewChannels.SelectedNode = AddFeedNode(node, ((XmlChannel)node.Tag).Feeds.Add());
+		appCache.SaveCache();
+	}
+
+	private void DeleteFeed_Click(object sender, EventArgs e)
+	{
+		TreeNode node = selectedNode;
+		if ( feed == null || !AppDataPaths.ConfirmYesNo(string.Format("Delete the feed \"{0}\"?", node.Text)) )
+		{
+			return;
+		}
+		channel.Feeds.RemoveAt(node.Index);
+		node.Remove();
+		appCache.SaveCache();
+	}
+
+	private void DeleteFeeds_Click(object sender, EventArgs e)
+	{
+		TreeNode node = GetChannelNode();
+		if ( node == null || !AppDataPaths.ConfirmYesNo(string.Format("Delete every feed of the channel \"{0}\"?", node.Text)) )
+		{
+			return;
+		}
+		((XmlChannel)node.Tag).Feeds.RemoveAll();
+		node.Nodes.Clear();
+		appCache.SaveCache();
+	}
+
+	/// <summary>
+	/// Runs a dialog on the selected node, then keeps what it stamped on the feeds and shows it.
+	/// </summary>
+	private void RunDialog(Form dialog)
+	{
+		using ( dialog )
+		{
+			dialog.ShowDialog(this);
+		}
+		appCache.SaveCache();
+		ShowSelection();
+	}
+
+	private void UpdateFeeds_Click(object sender, EventArgs e)
+	{
+		if ( selectedNode != null )
+		{
+			RunDialog(new CachePreferencesDialog(appCache.GetPreferences(), selectedNode));
+		}
+	}
+
+	private void ShowFeed(FileType fileType)
+	{
+		if ( feed != null )
+		{
+			RunDialog(new FeedViewDialog(appCache.GetPreferences(), selectedNode, fileType));
+		}
+	}
+
+	private void ShowArticle(FileType fileType)
+	{
+		if ( feed != null )
+		{
+			RunDialog(new ArticleViewDialog(appCache.GetPreferences(), selectedNode, fileType));
+		}
+	}
+
+	private void XmlFeed_Click(object sender, EventArgs e) { ShowFeed(FileType.XML); }
+	private void HtmFeed_Click(object sender, EventArgs e) { ShowFeed(FileType.HTM); }
+	private void PhpFeed_Click(object sender, EventArgs e) { ShowFeed(FileType.PHP); }
+	private void XmlArticle_Click(object sender, EventArgs e) { ShowArticle(FileType.XML); }
+	private void HtmArticle_Click(object sender, EventArgs e) { ShowArticle(FileType.HTM); }
+	private void PhpArticle_Click(object sender, EventArgs e) { ShowArticle(FileType.PHP); }
+
+	/// <summary>
+	/// Uploads the output files of one type that exist, of the selected feed or of each feed of the
+	/// selected channel.
+	/// </summary>
+	private void Upload(FileType fileType)
+	{
+		if ( selectedNode == null )
+		{
+			return;
+		}
+		XmlFeed[] feeds = feed != null ? new XmlFeed[] { feed } : channel.Feeds.Items;
+		StringBuilder message = new StringBuilder();
+		foreach ( XmlFeed item in feeds )
+		{
+			foreach ( bool article in new bool[] { false, true } )
+			{
+				string path = FeedOutput.GetOutputPath(item, fileType, article);
+				if ( File.Exists(path) )
+				{
+					message.AppendLine(Path.GetFileName(path) + ": " + FeedOutput.Upload(channel, item, path));
+				}
+			}
+		}
+		AppDataPaths.ShowInfoMessage(message.Length > 0 ? message.ToString() : "There is no " + fileType + " output to upload.");
+		appCache.SaveCache();
+		ShowSelection();
+	}
+
+	private void UploadXml_Click(object sender, EventArgs e) { Upload(FileType.XML); }
+	private void UploadHtm_Click(object sender, EventArgs e) { Upload(FileType.HTM); }
+	private void UploadPhp_Click(object sender, EventArgs e) { Upload(FileType.PHP); }
 	#endregion Methods
 }

@@ -9,4 +9,11 @@ public sealed class ProgramHost
 	public ProgramHost()
 	{
 	}
+
+	[System.STAThread]
+	static void Main()
+	{
+		System.Windows.Forms.Application.EnableVisualStyles();
+		System.Windows.Forms.Application.Run(new MainForm());
+	}
 }
