@@ -42,9 +42,10 @@ public static class FeedOutput
 		ItemSearchResponse response = new ItemSearchResponse();
 		response.LoadXML(GetItemsPath(feed));
 		StringBuilder page = new StringBuilder();
-		StringWriter text = new StringWriter();
+		MemoryStream text = new MemoryStream();
 		XmlWriterSettings settings = new XmlWriterSettings();
 		settings.Indent = true;
+		settings.Encoding = new UTF8Encoding(false);
 		XmlWriter rss = XmlWriter.Create(text, settings);
 		rss.WriteStartElement("rss");
 		rss.WriteAttributeString("version", "2.0");
@@ -75,7 +76,7 @@ public static class FeedOutput
 		}
 		rss.WriteEndDocument();
 		rss.Close();
-		string result = text.ToString();
+		string result = Encoding.UTF8.GetString(text.ToArray());
 		if ( fileType != FileType.XML )
 		{
 			result = string.Format("<!DOCTYPE html>\n<html>\n<head>\n<meta charset=\"utf-8\" />\n<title>{0}</title>\n<style>{1}</style>\n</head>\n<body>\n<h1>{0}</h1>\n<p>{2}</p>\n{3}</body>\n</html>\n",
