@@ -240,8 +240,7 @@ public sealed partial class MainForm : Form
 		// The feeds' cached files sit in the data folder, which RemoveAll clears.
 		((XmlChannel)node.Tag).Feeds.RemoveAll();
 		appCache.GetChannels().RemoveAt(node.Index);
-		node.Remove();
-		appCache.SaveCache();
+		RemoveNode(node);
 	}
 
 	private void NewFeed_Click(object sender, EventArgs e)
@@ -263,8 +262,7 @@ public sealed partial class MainForm : Form
 			return;
 		}
 		channel.Feeds.RemoveAt(node.Index);
-		node.Remove();
-		appCache.SaveCache();
+		RemoveNode(node);
 	}
 
 	private void DeleteFeeds_Click(object sender, EventArgs e)
@@ -276,6 +274,19 @@ public sealed partial class MainForm : Form
 		}
 		((XmlChannel)node.Tag).Feeds.RemoveAll();
 		node.Nodes.Clear();
+		selectedNode = node;
+		ShowSelection();
+		appCache.SaveCache();
+	}
+
+	/// <summary>
+	/// Takes a deleted channel's or feed's node from the tree and shows what is selected then.
+	/// </summary>
+	private void RemoveNode(TreeNode node)
+	{
+		node.Remove();
+		selectedNode = treeViewChannels.SelectedNode;
+		ShowSelection();
 		appCache.SaveCache();
 	}
 
