@@ -141,13 +141,11 @@ public sealed partial class CachePreferencesDialog : Form
 		string text = string.Join("&", query.ToArray());
 		string signature = AppDataPaths.ComputeHmacSignature(AppDataPaths.SwapNibblesDecode(channel.Amazon.SecretKeyId) ?? string.Empty, "GET\n" + domain + "\n/onca/xml\n" + text);
 
-		string reply;
+		// An error reply comes with an error status; its body is read all the same.
+		WebResponse response;
 		try
 		{
-			using ( WebResponse response = WebRequest.Create("http://" + domain + "/onca/xml?" + text + "&Signature=" + signature).GetResponse() )
-			{
-				reply = new StreamReader(response.GetResponseStream()).ReadToEnd();
-			}
+			response = WebRequest.Create("http://" + domain + "/onca/xml?" + text + "&Signature=" + signature).GetResponse();
 		}
 		catch ( WebException ex )
 		{
@@ -155,7 +153,12 @@ public sealed partial class CachePreferencesDialog : Form
 			{
 				return feed.Title + ": no reply (" + ex.Message + ").";
 			}
-			reply = new StreamReader(ex.Response.GetResponseStream()).ReadToEnd();
+			response = ex.Response;
+		}
+		string reply;
+		using ( response )
+		{
+			reply = new StreamReader(response.GetResponseStream()).ReadToEnd();
 		}
 
 		XmlDocument document = new XmlDocument();
