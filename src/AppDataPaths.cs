@@ -67,14 +67,16 @@ public sealed class AppDataPaths
     public static string GetUtcTimestamp()
     {
         DateTime time = DateTime.UtcNow;
-        return string.Format("{0}-{1}-{2}T{3}:{4}:{5}Z", time.Year, time.Month, time.Day, time.Hour, time.Minute, time.Second);
+        return string.Format("{0:0000}-{1:00}-{2:00}T{3:00}:{4:00}:{5:00}Z", time.Year, time.Month, time.Day, time.Hour, time.Minute, time.Second);
     }
     public static string ComputeHmacSignature(string keyId, string value)
     {
         byte[] bytes = EncodeUtf8(value);
         byte[] key = EncodeUtf8(keyId);
-        HMACSHA256 myHmacSha256 = new HMACSHA256(key);
-        return AppDataPaths.UrlEncode(Convert.ToBase64String(myHmacSha256.ComputeHash(bytes)));
+        using (HMACSHA256 myHmacSha256 = new HMACSHA256(key))
+        {
+            return AppDataPaths.UrlEncode(Convert.ToBase64String(myHmacSha256.ComputeHash(bytes)));
+        }
     }
 
     //---Password methods

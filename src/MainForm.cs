@@ -92,8 +92,8 @@ public sealed partial class MainForm : Form
 
 		// Load the application cache_
 		this.appCache = new CacheManager();
-		// LoadCache leaves the default empty cache in place when the cache file is missing or
-		// cannot be read, so configuration always has a cache to work with.
+		// LoadCache leaves the default empty cache in place when the cache file is missing, so
+		// configuration always has a cache to work with; an unreadable file throws.
 		appCache.LoadCache();
 
 		// Runs last so the controls can be populated from the loaded subscriptions and
@@ -237,8 +237,6 @@ public sealed partial class MainForm : Form
 		{
 			return;
 		}
-		// The feeds' cached files sit in the data folder, which RemoveAll clears.
-		((XmlChannel)node.Tag).Feeds.RemoveAll();
 		appCache.GetChannels().RemoveAt(node.Index);
 		RemoveNode(node);
 	}

@@ -20,17 +20,12 @@ public sealed class ServiceConfigLoader
 	#region Constructors
 	public ServiceConfigLoader()
 	{
-		try
+		// The selected file to read   
+		Assembly thisExe = System.Reflection.Assembly.GetExecutingAssembly();
+		XmlSerializer reader = new XmlSerializer(typeof(ServiceCollection));   
+		using ( TextReader reader2 = new StreamReader(thisExe.GetManifestResourceStream(thisExe.GetName().Name + ".Services.xml")) )
 		{
-			// The selected file to read   
-			Assembly thisExe = System.Reflection.Assembly.GetExecutingAssembly();
-			XmlSerializer reader = new XmlSerializer(typeof(ServiceCollection));   
-			TextReader reader2 = new StreamReader(thisExe.GetManifestResourceStream(thisExe.GetName().Name + ".\\Services.xml"));   
 			this.services = (ServiceCollection)reader.Deserialize(reader2); 
-			reader2.Close();
-		} 
-		catch ( Exception ) 
-		{ 
 		}
 	}
 	#endregion Construtors
@@ -138,15 +133,11 @@ public sealed class CacheManager
 	{
 		if ( File.Exists(this.appCachePath) )
 		{
-			try
+			// An unreadable file throws, so that no later save writes over it.
+			XmlSerializer serializer = new XmlSerializer(typeof(XmlCache));
+			using ( TextReader reader = new StreamReader(this.appCachePath) )
 			{
-				XmlSerializer serializer = new XmlSerializer(typeof(XmlCache));
-				TextReader reader = new StreamReader(this.appCachePath);
 				this.cache = (XmlCache)serializer.Deserialize(reader);
-				reader.Close();
-			}
-			catch ( Exception )
-			{
 			}
 		}
 	}

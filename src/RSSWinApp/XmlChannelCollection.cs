@@ -41,15 +41,13 @@ namespace RSSWinApp
 
 			foreach (XmlFeed feed in channel.Feeds.Items)
 			{
-				string file = AppDataPaths.GetExecutableDirectory() + Config.DATA_PATH_CACHE + feed.Guid + Config.DATA_EXTENSION_XML;
+				string file = AppDataPaths.GetAppDataFolder() + "\\" + feed.Guid + Config.DATA_EXTENSION_XML;
 
 				if (File.Exists(file)) File.Delete(file);
 
 				for ( int k = 0 ; k < MAX_FEED_ITEMS ; k++ )
 				{
-					// These files sit directly in the executable directory, not under the cache
-					// path.
-					file = String.Format( @"{0}\{1}.{2}.xml", AppDataPaths.GetExecutableDirectory(), feed.Guid, k );
+					file = String.Format( @"{0}\{1}_{2}.xml", AppDataPaths.GetAppDataFolder(), feed.Guid, k );
 
 					if (File.Exists(file)) File.Delete(file);
 				}

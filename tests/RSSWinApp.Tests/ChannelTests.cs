@@ -34,7 +34,6 @@ public class ChannelTests
         Assert.Equal(new[] { kept.Guid, gone.Guid }, channels[before].Feeds.Items.Select(f => f.Guid));
 
         channels[before].Feeds.RemoveAt(1);
-        channels[before + 1].Feeds.RemoveAll();
         cache.GetChannels().RemoveAt(before + 1);
         Assert.True(cache.SaveCache());
         foreach (XmlFeed feed in new[] { gone, other })

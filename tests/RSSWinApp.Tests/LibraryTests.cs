@@ -106,5 +106,6 @@ public class LibraryTests
         Assert.Equal("FA==", AppDataPaths.SwapNibblesEncode("A"));
         Assert.Equal("pässwörd", AppDataPaths.SwapNibblesDecode(AppDataPaths.SwapNibblesEncode("pässwörd")));
         Assert.Null(AppDataPaths.SwapNibblesEncode(string.Empty));
+        Assert.Matches(@"^\d{4}-\d\d-\d\dT\d\d:\d\d:\d\dZ$", AppDataPaths.GetUtcTimestamp());
     }
 }

@@ -16,6 +16,7 @@ public class MainFormTests
     [Fact]
     public void TheWindowShowsTheSavedTreeAndPreviewsTheSelectedFeed()
     {
+        string path = Path.Combine(TestData.Folder, "cache.xml");
         CacheManager cache = new CacheManager();
         cache.LoadCache();
         cache.GetChannels().Items = new XmlChannel[0];
@@ -43,6 +44,18 @@ public class MainFormTests
             tree.SelectedNode = tree.Nodes[0].Nodes[0];
             Assert.Equal("Deals", Field<KryptonHeaderGroup>(form, "kryptonHeaderGroup1").ValuesPrimary.Heading);
             Assert.IsType<FeedSettingsBinder.FeedSettings>(Field<PropertyGrid>(form, "channelSelector1").SelectedObject);
+        }
+
+        // A cache file cut short stops the start, so that no save writes an empty cache over it.
+        string saved = File.ReadAllText(path);
+        File.WriteAllText(path, saved.Substring(0, saved.Length / 2));
+        try
+        {
+            Assert.ThrowsAny<System.Exception>(() => new MainForm());
+        }
+        finally
+        {
+            File.WriteAllText(path, saved);
         }
     }
 }
