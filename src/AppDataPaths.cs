@@ -23,7 +23,7 @@ public sealed class AppDataPaths
     }
     public static string GetAppDataFolder()
     {
-        return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ResourceStrings.GetString1());
+        return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ResourceStrings.GetAppPathDefault());
     }
     public static string CombinePath(string path1, string path2)
     {
@@ -114,11 +114,11 @@ public sealed class AppDataPaths
     }
     public static void ShowInfoMessage(string message)
     {
-        MessageBox.Show(message, ResourceStrings.GetString1(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(message, ResourceStrings.GetAppPathDefault(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
     public static bool ConfirmYesNo(string message)
     {
-        DialogResult result = MessageBox.Show(message, ResourceStrings.GetString1(), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+        DialogResult result = MessageBox.Show(message, ResourceStrings.GetAppPathDefault(), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
         return result == DialogResult.Yes ? true : false;
     }
     #endregion

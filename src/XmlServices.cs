@@ -235,7 +235,7 @@ internal sealed class ResourceStrings
 	/// <summary>
 	///   Looks up a localized resource of type System.Drawing.Bitmap.
 	/// </summary>
-	internal static System.Drawing.Bitmap GetBitmap1()
+	internal static System.Drawing.Bitmap GetAppIcon()
 	{
 		object obj = GetResourceManager().GetObject("AppIcon", resourceCulture);
 		return ((System.Drawing.Bitmap)(obj));
@@ -244,7 +244,7 @@ internal sealed class ResourceStrings
 	/// <summary>
 	///   Looks up a localized string.
 	/// </summary>
-	internal static string GetString1()
+	internal static string GetAppPathDefault()
 	{
 		return GetResourceManager().GetString("AppPathDefault", resourceCulture);
 	}
@@ -252,7 +252,7 @@ internal sealed class ResourceStrings
 	/// <summary>
 	///   Looks up a localized resource of type System.Drawing.Bitmap.
 	/// </summary>
-	internal static System.Drawing.Bitmap GetBitmap2()
+	internal static System.Drawing.Bitmap GetImageAbout()
 	{
 		object obj = GetResourceManager().GetObject("ImageAbout", resourceCulture);
 		return ((System.Drawing.Bitmap)(obj));
@@ -261,7 +261,7 @@ internal sealed class ResourceStrings
 	/// <summary>
 	///   Looks up a localized resource of type System.Drawing.Bitmap.
 	/// </summary>
-	internal static System.Drawing.Bitmap GetBitmap3()
+	internal static System.Drawing.Bitmap GetImageHQBG()
 	{
 		object obj = GetResourceManager().GetObject("ImageHQBG", resourceCulture);
 		return ((System.Drawing.Bitmap)(obj));
@@ -270,7 +270,7 @@ internal sealed class ResourceStrings
 	/// <summary>
 	///   Looks up a localized string.
 	/// </summary>
-	internal static string GetString2()
+	internal static string GetRenderStyleOverride()
 	{
 		return GetResourceManager().GetString("RenderStyleOverride", resourceCulture);
 	}
