@@ -51,13 +51,13 @@ public sealed class AppDataPaths
     }
     public static string UrlEncode(string value)
     {
-        string str = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789-_.~";
+        string unreserved = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789-_.~";
         byte[] bytes = Encoding.UTF8.GetBytes(value);
         StringBuilder ret = new StringBuilder();
         for (int i = 0; i < bytes.Length; i++)
         {
             char ch = (char)bytes[i];
-            if (str.IndexOf(ch) == -1)
+            if (unreserved.IndexOf(ch) == -1)
                 ret.Append('%' + string.Format("{0:X2}", (int)ch));
             else
                 ret.Append(ch);

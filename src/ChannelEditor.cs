@@ -104,14 +104,14 @@ public sealed partial class ChannelEditor
             public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
             {
                 ServiceConfigLoader setting = new ServiceConfigLoader();
-                AWSService[] service = setting.GetServices().Services;
-                ArrayList temp = new ArrayList();
-                for (int i = 0; i < service.Length; i++)
+                AWSService[] services = setting.GetServices().Services;
+                ArrayList locales = new ArrayList();
+                for (int i = 0; i < services.Length; i++)
                 {
-                    AWSService item = service[i];
-                    temp.Add(item.Locale);
+                    AWSService item = services[i];
+                    locales.Add(item.Locale);
                 }
-                return new StandardValuesCollection(temp.ToArray());
+                return new StandardValuesCollection(locales.ToArray());
             }
         }
         #endregion

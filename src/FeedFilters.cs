@@ -5,8 +5,8 @@ using System.Linq;
 public sealed class FeedFilters
 {
     #region fields
-    private List<string> _title;
-    private List<string> _link;
+    private List<string> _categories;
+    private List<string> _tags;
     #endregion
     #region methods
     public FeedFilters()
@@ -14,26 +14,26 @@ public sealed class FeedFilters
     }
     public List<string> GetCategories()
     {
-        if (this._title == null)
-            this._title = new List<string>();
-        return this._title;
+        if (this._categories == null)
+            this._categories = new List<string>();
+        return this._categories;
     }
     public void SetCategories(List<string> value)
     {
-        this._title = value;
+        this._categories = value;
     }
     public List<string> GetTags()
     {
-        if (this._link == null)
+        if (this._tags == null)
         {
-            this._link = new List<string>();
-            this._link.Add("ATitle");
+            this._tags = new List<string>();
+            this._tags.Add("ATitle");
         }
-        return this._link;
+        return this._tags;
     }
     public void SetTags(List<string> value)
     {
-        this._link = value;
+        this._tags = value;
     }
     public Dictionary<string, string> BuildFilterParameters()
     {

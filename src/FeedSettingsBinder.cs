@@ -8,19 +8,19 @@ using RSSWinApp;
 /// Decorate class to treat it something like a structure.
 /// </summary>
 public sealed partial class FeedSettingsBinder {
-    private FeedSettings declaration;
+    private FeedSettings settings;
     public FeedSettingsBinder (XmlChannel channel, XmlFeed feed) {
-        declaration = new FeedSettings ();
-        declaration.Attach (channel);
-        declaration.Attach (feed);
+        settings = new FeedSettings ();
+        settings.Attach (channel);
+        settings.Attach (feed);
     }
 
     /// <summary>
     /// The grid edits the FeedSettings object itself, so each edit is written straight into the
     /// feed and channel.
     /// </summary>
-    public void ShowIn (PropertyGrid sender) {
-        sender.SelectedObject = declaration;
+    public void ShowIn (PropertyGrid grid) {
+        grid.SelectedObject = settings;
     }
 
     /// <summary>
@@ -120,10 +120,10 @@ public sealed partial class FeedSettingsBinder {
                 XmlAmazon channelAmazon = channel.Amazon;
                 XmlAmazon Id = feed.Amazon;
                 channelAmazon.Locale = Id.Locale = value;
-                foreach (AWSService awss in new ServiceConfigLoader().GetServices().Services) {
-                    if (awss.Locale.CompareTo(feed.Amazon.Locale) == 0) {
+                foreach (AWSService service in new ServiceConfigLoader().GetServices().Services) {
+                    if (service.Locale.CompareTo(feed.Amazon.Locale) == 0) {
                         channel.Amazon.Language =
-                            feed.Amazon.Language = awss.Language;
+                            feed.Amazon.Language = service.Language;
                         break;
                     }
                 }
@@ -232,14 +232,14 @@ public sealed partial class FeedSettingsBinder {
 
             public override StandardValuesCollection GetStandardValues (ITypeDescriptorContext context) {
                 // The service list is loaded anew each time the grid asks for it.
-                ServiceConfigLoader awsinput = new ServiceConfigLoader ();
-                ArrayList country = new ArrayList ();
+                ServiceConfigLoader loader = new ServiceConfigLoader ();
+                ArrayList locales = new ArrayList ();
 
-                foreach (AWSService awss in awsinput.GetServices ().Services) {
-                    country.Add (awss.Locale);
+                foreach (AWSService service in loader.GetServices ().Services) {
+                    locales.Add (service.Locale);
                 }
 
-                return new StandardValuesCollection (country.ToArray ());
+                return new StandardValuesCollection (locales.ToArray ());
             }
         }
 
@@ -256,21 +256,21 @@ public sealed partial class FeedSettingsBinder {
             }
 
             public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context) {
-                ServiceConfigLoader awsinput = new ServiceConfigLoader ();
-                ArrayList product = new ArrayList ();
+                ServiceConfigLoader loader = new ServiceConfigLoader ();
+                ArrayList searchIndexes = new ArrayList ();
 
-                foreach (AWSService awss in awsinput.GetServices ().Services) {
+                foreach (AWSService service in loader.GetServices ().Services) {
                     // The list uses the locale already stored in the shared feed, so it changes
                     // after Locale is set. If no service matches, the list is empty.
-                    if (awss.Locale.CompareTo(FeedSettings.feed.Amazon.Locale) == 0) {
-                        foreach (string item in awss.SearchIndexes) {
-                            product.Add(item);
+                    if (service.Locale.CompareTo(FeedSettings.feed.Amazon.Locale) == 0) {
+                        foreach (string item in service.SearchIndexes) {
+                            searchIndexes.Add(item);
                         }
                         break;
                     }
                 }
 
-                return new StandardValuesCollection (product.ToArray ());
+                return new StandardValuesCollection (searchIndexes.ToArray ());
             }
         }
 
@@ -279,7 +279,7 @@ public sealed partial class FeedSettingsBinder {
             /// A Template value is an index into this array. Reordering or inserting names changes
             /// what stored values mean, and GetStandardValues must list one index per name.
             /// </summary>
-            string[] input = {
+            string[] names = {
                 "Amazon",
                 "Soldano",
                 "Leopard",
@@ -302,10 +302,10 @@ public sealed partial class FeedSettingsBinder {
             public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo info, object obj) {
                 if (obj.GetType() == typeof(string)) {
                     int index = 0;
-                    foreach (string test in input) {
+                    foreach (string name in names) {
                         // The match ignores case, so "leopard" converts to 2. A name that is not
                         // in the array throws.
-                        if (((string)obj).ToLower().CompareTo(test.ToLower()) == 0) {
+                        if (((string)obj).ToLower().CompareTo(name.ToLower()) == 0) {
                             return index;
                         }
                         index ++;
@@ -318,7 +318,7 @@ public sealed partial class FeedSettingsBinder {
             public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo info, object value, Type type) {
                 if (type == typeof(string)) {
                     // A value outside 0 to 2 throws IndexOutOfRangeException.
-                    return input[(int)value];
+                    return names[(int)value];
                 }
                 return base.ConvertTo(context, info, value, type);
             }

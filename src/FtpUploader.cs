@@ -55,16 +55,16 @@ public sealed class FtpUploader
     /// <summary>
     /// FTPサーバにファイルを転送する
     /// </summary>
-    public bool UploadFile(string remotePath, string remoteFileName, byte[] dataRowList,ref string strResult)
+    public bool UploadFile(string remotePath, string remoteFileName, byte[] data,ref string strResult)
     {
         bool result = false;
-       string string_Uri = string.Empty;
+       string uri = string.Empty;
         try
         {
             // URIを組み立てる
-            string_Uri = this.CreateUri(remotePath, remoteFileName);
+            uri = this.CreateUri(remotePath, remoteFileName);
             // リクエストを作成
-            FtpWebRequest request = (FtpWebRequest)WebRequest.Create(new System.Uri(string_Uri));
+            FtpWebRequest request = (FtpWebRequest)WebRequest.Create(new System.Uri(uri));
             // プロパティ項目
             request.Method = WebRequestMethods.Ftp.UploadFile;
             // When false, active mode is used, which needs the server to be able to connect back
@@ -74,13 +74,13 @@ public sealed class FtpUploader
             // and line endings are not altered.
             request.UseBinary = true;
             request.Credentials = new NetworkCredential(_UserId, _Password);
-            request.ContentLength = dataRowList.Length;
+            request.ContentLength = data.Length;
 
             // All bytes must be written and the stream closed before GetResponse, which then
             // returns the server's final reply to the upload.
             using (Stream reqStream = request.GetRequestStream())
             {
-                reqStream.Write(dataRowList, 0, dataRowList.Length);
+                reqStream.Write(data, 0, data.Length);
                 reqStream.Close();
             }
 
@@ -103,7 +103,7 @@ public sealed class FtpUploader
         return result;
     }
 
-    private string CreateUri(string idRemotePath, string idRemoteFileName)
+    private string CreateUri(string remotePath, string remoteFileName)
     {
         char[] prefix = new char[2];
         prefix[0] = '/';
@@ -112,7 +112,7 @@ public sealed class FtpUploader
         string  fmt = @"{0}:{1}/{2}/{3}";
         // Only leading and trailing slashes or backslashes are removed; inner separators and the
         // file name are used as given.
-        return String.Format(fmt,_Uri,_Port, idRemotePath.Trim(prefix),idRemoteFileName);
+        return String.Format(fmt,_Uri,_Port, remotePath.Trim(prefix),remoteFileName);
     }
 
     #endregion

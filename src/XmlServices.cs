@@ -22,10 +22,10 @@ public sealed class ServiceConfigLoader
 	{
 		// The selected file to read   
 		Assembly thisExe = System.Reflection.Assembly.GetExecutingAssembly();
-		XmlSerializer reader = new XmlSerializer(typeof(ServiceCollection));   
-		using ( TextReader reader2 = new StreamReader(thisExe.GetManifestResourceStream(thisExe.GetName().Name + ".Services.xml")) )
+		XmlSerializer serializer = new XmlSerializer(typeof(ServiceCollection));   
+		using ( TextReader reader = new StreamReader(thisExe.GetManifestResourceStream(thisExe.GetName().Name + ".Services.xml")) )
 		{
-			this.services = (ServiceCollection)reader.Deserialize(reader2); 
+			this.services = (ServiceCollection)serializer.Deserialize(reader); 
 		}
 	}
 	#endregion Construtors
@@ -117,9 +117,9 @@ public sealed class CacheManager
 	{
 		this.cache = new XmlCache();
 		
-		string documentPath = AppDataPaths.GetAppDataFolder();
-		this.cachePath = documentPath + "\\channels";
-		this.appCachePath = documentPath + "\\cache.xml";
+		string dataFolder = AppDataPaths.GetAppDataFolder();
+		this.cachePath = dataFolder + "\\channels";
+		this.appCachePath = dataFolder + "\\cache.xml";
 
 		// Attempt to create the application folder if it does not already exist_
 		if ( !Directory.Exists(this.cachePath) )

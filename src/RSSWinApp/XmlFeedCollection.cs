@@ -29,17 +29,17 @@ namespace RSSWinApp
 
         public void RemoveAt(int Index)
         {
-            XmlFeed Feed = (XmlFeed)m_Collection[Index];
-            String Path = AppDataPaths.GetAppDataFolder() + "\\" + Feed.Guid + ".xml";
-            if (File.Exists(Path))
-                File.Delete(Path);
+            XmlFeed feed = (XmlFeed)m_Collection[Index];
+            String path = AppDataPaths.GetAppDataFolder() + "\\" + feed.Guid + ".xml";
+            if (File.Exists(path))
+                File.Delete(path);
             // Per-item caches are named Guid_0 to Guid_9, so files with an index of MAX_FEED_ITEMS
             // or more are left on disk.
             for (int i = 0; i < MAX_FEED_ITEMS; i++)
             {
-                Path = String.Format(@"{0}\{1}_{2}.xml", AppDataPaths.GetAppDataFolder(), Feed.Guid, i);
-                if (File.Exists(Path))
-                    File.Delete(Path);
+                path = String.Format(@"{0}\{1}_{2}.xml", AppDataPaths.GetAppDataFolder(), feed.Guid, i);
+                if (File.Exists(path))
+                    File.Delete(path);
             }
             // Removed from the list only after its files are deleted, so a delete that throws
             // leaves the feed still listed.
@@ -48,16 +48,16 @@ namespace RSSWinApp
 
         public void RemoveAll()
         {
-            foreach (XmlFeed Feed in m_Collection)
+            foreach (XmlFeed feed in m_Collection)
             {
-                String Path = AppDataPaths.GetAppDataFolder() + "\\" + Feed.Guid + ".xml";
-                if (File.Exists(Path))
-                    File.Delete(Path);
+                String path = AppDataPaths.GetAppDataFolder() + "\\" + feed.Guid + ".xml";
+                if (File.Exists(path))
+                    File.Delete(path);
                 for (int i = 0; i < MAX_FEED_ITEMS; i++)
                 {
-                    Path = String.Format(@"{0}\{1}_{2}.xml", AppDataPaths.GetAppDataFolder(), Feed.Guid, i);
-                    if (File.Exists(Path))
-                        File.Delete(Path);
+                    path = String.Format(@"{0}\{1}_{2}.xml", AppDataPaths.GetAppDataFolder(), feed.Guid, i);
+                    if (File.Exists(path))
+                        File.Delete(path);
                 }
             }
             m_Collection.Clear();
@@ -69,18 +69,18 @@ namespace RSSWinApp
             get
             {
                 // Returns a copy, so changing the array does not change the collection.
-                XmlFeed[] Feeds = new XmlFeed[m_Collection.Count];
-                m_Collection.CopyTo(Feeds);
-                return Feeds;
+                XmlFeed[] feeds = new XmlFeed[m_Collection.Count];
+                m_Collection.CopyTo(feeds);
+                return feeds;
             }
             set
             {
                 // A null value is ignored and keeps the current feeds rather than clearing them.
                 if (value == null) return;
-                XmlFeed[] Feeds = (XmlFeed[])value;
+                XmlFeed[] feeds = (XmlFeed[])value;
                 m_Collection.Clear();
-                foreach (XmlFeed Feed in Feeds)
-                    m_Collection.Add(Feed);
+                foreach (XmlFeed feed in feeds)
+                    m_Collection.Add(feed);
             }
         }
     }

@@ -15,14 +15,14 @@ namespace RSSWinApp
         /// </summary>
         public XmlTemplatePreferences()
         {
-            Assembly Assembly = Assembly.GetExecutingAssembly();
+            Assembly assembly = Assembly.GetExecutingAssembly();
             // A missing resource gives a null stream and the StreamReader constructor throws.
-            TextReader Reader = new StreamReader(Assembly.GetManifestResourceStream(Assembly.GetName().Name + ".ItemTemplate.txt"));
-            this.Item = Reader.ReadToEnd();
-            Reader.Close();
-            Reader = new StreamReader(Assembly.GetManifestResourceStream(Assembly.GetName().Name + ".EditorTemplate.txt"));
-            this.EditorReview = Reader.ReadToEnd();
-            Reader.Close();
+            TextReader reader = new StreamReader(assembly.GetManifestResourceStream(assembly.GetName().Name + ".ItemTemplate.txt"));
+            this.Item = reader.ReadToEnd();
+            reader.Close();
+            reader = new StreamReader(assembly.GetManifestResourceStream(assembly.GetName().Name + ".EditorTemplate.txt"));
+            this.EditorReview = reader.ReadToEnd();
+            reader.Close();
         }
 
         [XmlElement("Item")]

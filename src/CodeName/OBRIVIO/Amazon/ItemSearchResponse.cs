@@ -83,11 +83,11 @@ namespace CodeName.OBRIVIO.Amazon
                 // Namespace processing is off, so prefixed names are read as plain element names.
                 reader.Namespaces = false;
 
-                XmlSerializer server = new XmlSerializer( typeof( Items ) );
+                XmlSerializer serializer = new XmlSerializer( typeof( Items ) );
 
                 // The items are replaced only after deserialization succeeds. On failure the
                 // previous value is kept.
-                this.m_Items = (Items)server.Deserialize( reader );
+                this.m_Items = (Items)serializer.Deserialize( reader );
                 bRc = true;
             }
             catch ( Exception )
