@@ -119,7 +119,7 @@ public sealed class AppDataPaths
     public static bool ConfirmYesNo(string message)
     {
         DialogResult result = MessageBox.Show(message, ResourceStrings.GetAppPathDefault(), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-        return result == DialogResult.Yes ? true : false;
+        return result == DialogResult.Yes;
     }
     #endregion
 }

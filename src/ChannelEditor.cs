@@ -103,13 +103,11 @@ public sealed partial class ChannelEditor
             }
             public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
             {
-                ServiceConfigLoader setting = new ServiceConfigLoader();
-                AWSService[] services = setting.GetServices().Services;
+                AWSService[] services = new ServiceConfigLoader().GetServices().Services;
                 ArrayList locales = new ArrayList();
                 for (int i = 0; i < services.Length; i++)
                 {
-                    AWSService item = services[i];
-                    locales.Add(item.Locale);
+                    locales.Add(services[i].Locale);
                 }
                 return new StandardValuesCollection(locales.ToArray());
             }
@@ -129,7 +127,7 @@ public sealed partial class ChannelEditor
         [PropertyOrder(6)]
         [DisplayName("Port")]
         [Description("Service port number, normally 21.")]
-        [DefaultValue((int)21)]
+        [DefaultValue(21)]
         [Category("FTP")]
         public int HostPort
         {

@@ -117,9 +117,7 @@ public sealed partial class FeedSettingsBinder {
                 // Locale and Language are written to both channel and feed. The first service with
                 // a matching locale supplies Language. If none matches, Language keeps its
                 // previous value.
-                XmlAmazon channelAmazon = channel.Amazon;
-                XmlAmazon Id = feed.Amazon;
-                channelAmazon.Locale = Id.Locale = value;
+                channel.Amazon.Locale = feed.Amazon.Locale = value;
                 foreach (AWSService service in new ServiceConfigLoader().GetServices().Services) {
                     if (service.Locale.CompareTo(feed.Amazon.Locale) == 0) {
                         channel.Amazon.Language =
@@ -139,10 +137,8 @@ public sealed partial class FeedSettingsBinder {
                 return feed.Amazon.TrackingId;
             }
             set {
-                string id;
                 // The tracking id is copied to the channel as well as the feed.
-                feed.Amazon.TrackingId = id = value;
-                channel.Amazon.TrackingId = id;
+                channel.Amazon.TrackingId = feed.Amazon.TrackingId = value;
             }
         }
 
@@ -157,10 +153,8 @@ public sealed partial class FeedSettingsBinder {
                 return feed.Amazon.SearchIndex;
             }
             set {
-                string search;
                 // The category is copied to the channel as well as the feed.
-                feed.Amazon.SearchIndex = search = value;
-                channel.Amazon.SearchIndex = search;
+                channel.Amazon.SearchIndex = feed.Amazon.SearchIndex = value;
             }
         }
 
@@ -191,9 +185,7 @@ public sealed partial class FeedSettingsBinder {
                 if (timestamp <= 0) {
                     return null;
                 }
-                DateTime dt = new DateTime(timestamp, DateTimeKind.Utc);
-                DateTime dl = dt.ToLocalTime();
-                return dl.ToString("g");
+                return new DateTime(timestamp, DateTimeKind.Utc).ToLocalTime().ToString("g");
             }
         }
 
@@ -209,9 +201,7 @@ public sealed partial class FeedSettingsBinder {
                 if (timestamp <= 0) {
                     return null;
                 }
-                DateTime dt = new DateTime (timestamp, DateTimeKind.Utc);
-                DateTime dl = dt.ToLocalTime ();
-                return dl.ToString("g");
+                return new DateTime (timestamp, DateTimeKind.Utc).ToLocalTime ().ToString("g");
             }
         }
 
@@ -332,11 +322,7 @@ public sealed partial class FeedSettingsBinder {
             }
 
             public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context) {
-                int[] obj = new int[3];
-                obj[0] = 0;
-                obj[1] = 1;
-                obj[2] = 2;
-                return new StandardValuesCollection(obj);
+                return new StandardValuesCollection(new int[] { 0, 1, 2 });
             }
         }
     }

@@ -58,11 +58,10 @@ public sealed class FtpUploader
     public bool UploadFile(string remotePath, string remoteFileName, byte[] data,ref string strResult)
     {
         bool result = false;
-       string uri = string.Empty;
         try
         {
             // URIを組み立てる
-            uri = this.CreateUri(remotePath, remoteFileName);
+            string uri = this.CreateUri(remotePath, remoteFileName);
             // リクエストを作成
             FtpWebRequest request = (FtpWebRequest)WebRequest.Create(new System.Uri(uri));
             // プロパティ項目
@@ -105,9 +104,7 @@ public sealed class FtpUploader
 
     private string CreateUri(string remotePath, string remoteFileName)
     {
-        char[] prefix = new char[2];
-        prefix[0] = '/';
-        prefix[1] = '\\';
+        char[] prefix = { '/', '\\' };
         // _Uri must already carry the scheme, since only the port is appended after the colon.
         string  fmt = @"{0}:{1}/{2}/{3}";
         // Only leading and trailing slashes or backslashes are removed; inner separators and the

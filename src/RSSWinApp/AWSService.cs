@@ -60,10 +60,8 @@ namespace RSSWinApp
 				// duplicates included.
 				if ( value == null ) return;
 
-				string[] arrayIndex = (string[])value;
-
 				this.m_SearchIndexCollection.Clear();
-				foreach ( string index in arrayIndex )
+				foreach ( string index in value )
 				{
 					m_SearchIndexCollection.Add( index );
 				}

@@ -36,10 +36,8 @@ namespace RSSWinApp
 				// Null is ignored, so the services already held stay in place.
 				if ( value == null ) return;
 
-				AWSService[] arrayService = (AWSService[])value;
-
 				this.m_ServiceCollection.Clear();
-				foreach ( AWSService service in arrayService )
+				foreach ( AWSService service in value )
 				{
 					m_ServiceCollection.Add( service );
 				}

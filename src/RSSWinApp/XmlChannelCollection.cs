@@ -70,10 +70,8 @@ namespace RSSWinApp
 			{
 				if ( value == null ) return;
 
-				XmlChannel[] arrayChannel = (XmlChannel[])value;
-
 				this.m_Collection.Clear();
-				foreach ( XmlChannel channel in arrayChannel )
+				foreach ( XmlChannel channel in value )
 				{
 					m_Collection.Add( channel );
 				}

@@ -77,9 +77,8 @@ namespace RSSWinApp
             {
                 // A null value is ignored and keeps the current feeds rather than clearing them.
                 if (value == null) return;
-                XmlFeed[] feeds = (XmlFeed[])value;
                 m_Collection.Clear();
-                foreach (XmlFeed feed in feeds)
+                foreach (XmlFeed feed in value)
                     m_Collection.Add(feed);
             }
         }
