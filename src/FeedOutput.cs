@@ -25,7 +25,7 @@ public static class FeedOutput
 	/// </summary>
 	public static string GetItemsPath(XmlFeed feed)
 	{
-		return Path.Combine(AppDataPaths.GetAppDataFolder(), feed.Guid + ".xml");
+		return Path.Combine(AppDataPaths.GetAppDataFolder(), feed.Guid + Config.DATA_EXTENSION_XML);
 	}
 
 	public static string GetOutputPath(XmlFeed feed, FileType fileType, bool article)

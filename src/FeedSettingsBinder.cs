@@ -108,7 +108,7 @@ public sealed partial class FeedSettingsBinder {
         [DisplayName("Locale")]
         [Description("The associated locale.")]
         [TypeConverter(typeof(LocaleConverter))]
-        [DefaultValue("Amazon US")]
+        [DefaultValue(Strings.US)]
         public string Locale {
             get {
                 return feed.Amazon.Locale;

@@ -30,7 +30,7 @@ namespace RSSWinApp
         public void RemoveAt(int Index)
         {
             XmlFeed feed = (XmlFeed)m_Collection[Index];
-            String path = AppDataPaths.GetAppDataFolder() + "\\" + feed.Guid + ".xml";
+            String path = AppDataPaths.GetAppDataFolder() + "\\" + feed.Guid + Config.DATA_EXTENSION_XML;
             if (File.Exists(path))
                 File.Delete(path);
             // Per-item caches are named Guid_0 to Guid_9, so files with an index of MAX_FEED_ITEMS
@@ -50,7 +50,7 @@ namespace RSSWinApp
         {
             foreach (XmlFeed feed in m_Collection)
             {
-                String path = AppDataPaths.GetAppDataFolder() + "\\" + feed.Guid + ".xml";
+                String path = AppDataPaths.GetAppDataFolder() + "\\" + feed.Guid + Config.DATA_EXTENSION_XML;
                 if (File.Exists(path))
                     File.Delete(path);
                 for (int i = 0; i < MAX_FEED_ITEMS; i++)
